@@ -8,6 +8,7 @@ using Xunit;
 public class InternetDialogTests
 {
 	static readonly string[] Fields = { "labelAddress", "textBoxAddress", "labelPort", "textBoxPort", "labelMsg", "labelUser", "textBoxUser", "labelPswd", "textBoxPswd", "labelUrl", "textBoxUrl" };
+	static readonly string[] Options = { "radioButtonType0", "radioButtonType1", "radioButtonType2" };
 
 	public InternetDialogTests()
 	{
@@ -67,10 +68,10 @@ public class InternetDialogTests
 	{
 		using (var dialog = Open())
 		{
-			Assert.All(Fields.Concat(new[] { "radioButtonType0", "radioButtonType1", "radioButtonType2" }), name => Assert.False(Get<Control>(dialog, name).Enabled));
+			Assert.All(Fields.Concat(Options), name => Assert.False(Get<Control>(dialog, name).Enabled));
 			Get<CheckBox>(dialog, "checkBoxProxy").Checked = true;
 			Assert.True(Get<RadioButton>(dialog, "radioButtonType0").Checked);
-			Assert.All(new[] { "radioButtonType0", "radioButtonType1", "radioButtonType2" }, name => Assert.True(Get<Control>(dialog, name).Enabled));
+			Assert.All(Options, name => Assert.True(Get<Control>(dialog, name).Enabled));
 			Assert.DoesNotContain(Fields, name => Get<Control>(dialog, name).Enabled);
 			Get<RadioButton>(dialog, "radioButtonType1").Checked = true;
 			Assert.Equal(Fields.Take(9), Fields.Where(name => Get<Control>(dialog, name).Enabled));
