@@ -20,13 +20,14 @@ namespace LicenseManagerMain
                 defaultFont = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             }
 
-            // Auto-scaling is off while the dimensions and font change, so neither assignment
-            // rescales the controls by itself. The caller's earlier mode is restored afterwards.
+            // Auto-scaling is off while the font changes, so that assignment does not rescale the
+            // controls by itself. The caller's earlier mode is restored afterwards, and only then
+            // the base scale is set, since changing the mode clears it.
             AutoScaleMode beforeMode = containerControl.AutoScaleMode;
             containerControl.AutoScaleMode = AutoScaleMode.None;
-            containerControl.AutoScaleDimensions = autoScaleDimensions;
             containerControl.Font = defaultFont;
             containerControl.AutoScaleMode = beforeMode;
+            containerControl.AutoScaleDimensions = autoScaleDimensions;
         }
 
 

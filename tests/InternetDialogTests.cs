@@ -92,13 +92,16 @@ public class InternetDialogTests
 	}
 
 	[Fact]
-	public void DialogsShareOneFontAndKeepTheirScaleMode()
+	public void DialogsShareOneFontAreScaledFromItsBaseAndKeepTheirScaleMode()
 	{
 		using (var first = Open())
 		using (var second = Open())
 		{
 			Assert.Same(first.Font, second.Font);
 			Assert.Equal(AutoScaleMode.Font, first.AutoScaleMode);
+			// The designed client size, 344 by 293, is laid out for a font of 6 by 12.
+			var font = first.CurrentAutoScaleDimensions;
+			Assert.Equal(new System.Drawing.Size((int)Math.Round(344 * font.Width / 6), (int)Math.Round(293 * font.Height / 12)), first.ClientSize);
 		}
 	}
 }
