@@ -1,6 +1,6 @@
 using System.Diagnostics;
 using System.IO;
-using static LicenseManagerMain.Module1;
+using static LicenseManagerMain.NativeMethods;
 
 namespace LicenseManagerMain
 {

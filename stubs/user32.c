@@ -1,5 +1,5 @@
 /* Stand-in for Windows' user32.dll, built as libuser32.so for Mono: only the functions that
-   LicenseManagerMain.Module1 declares, answering from this machine's state. */
+   LicenseManagerMain.NativeMethods declares, answering from this machine's state. */
 #include <stdlib.h>
 
 #define SM_REMOTESESSION 0x1000

@@ -1,5 +1,5 @@
 /* Stand-in for Windows' wininet.dll, built as libwininet.so for Mono: only the function that
-   LicenseManagerMain.Module1 declares, answering from this machine's state. */
+   LicenseManagerMain.NativeMethods declares, answering from this machine's state. */
 #include <stdio.h>
 #include <string.h>
 

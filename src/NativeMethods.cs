@@ -5,7 +5,7 @@ namespace LicenseManagerMain
 	/// <summary>
 	/// The Windows API functions that WindowsUtility calls.
 	/// </summary>
-	public static unsafe class Module1
+	public static unsafe class NativeMethods
 	{
 		[DllImport("user32.dll")]
 		public static extern int GetSystemMetrics(int nIndex);
