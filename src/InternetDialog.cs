@@ -38,30 +38,29 @@ namespace LicenseManagerMain
         /// </summary>
         public InternetDialog()
         {
-            bool num = false;
+            bool constructed = false;
 			try
 			{
 				InitializeComponent();
 				LanguageText.SetupDefaultFont(this);
-				num = true;
+				constructed = true;
 			}
             finally
             {
-                if (!num)
+                if (!constructed)
                     base.Dispose(true);
             }
         }
 
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 // base.Dispose sits in finally so the form itself is still released when disposing
                 // the components throws.
                 try
                 {
-                    cm();
+                    DisposeComponents();
                 }
                 finally
                 {
@@ -74,14 +73,12 @@ namespace LicenseManagerMain
             }
         }
 
-        void cm()
+        void DisposeComponents()
 		{
-			System.ComponentModel.Container components = this.components;
 			if (components != null)
 			{
-				((System.IDisposable)components).Dispose();
+				components.Dispose();
 			}
-			GC.KeepAlive(this);
 		}
 
 		void InitializeComponent()
