@@ -264,7 +264,6 @@ namespace LicenseManagerMain
 			InternetInfos.ProxyUserPswd = textBoxPswd.Text;
 			InternetInfos.ProxyScript = textBoxUrl.Text;
 			InternetInfos.Save();
-			GC.KeepAlive(this);
 		}
 
 		void InternetDialog_Load(object sender, EventArgs e)
@@ -293,41 +292,30 @@ namespace LicenseManagerMain
 		/// </summary>
 		void radioButtonType_CheckedChanged(object sender, EventArgs e)
 		{
-			var type0 = 0;
+			var type = 0;
 			if (radioButtonType0.Checked)
 			{
-				type0 = 0;
+				type = 0;
 			}
 			else if (radioButtonType1.Checked)
 			{
-				type0 = 1;
+				type = 1;
 			}
 			else if (radioButtonType2.Checked)
 			{
-				type0 = 2;
+				type = 2;
 			}
-			labelAddress.Enabled = (type0 == 1);
-			var type1 = (type0 == 1);
-			textBoxAddress.Enabled = type1;
-			var type2 = (type0 == 1);
-			labelPort.Enabled = type2;
-			var enabled = (type0 == 1);
-			textBoxPort.Enabled = enabled;
-			var enabled1 = (type0 == 1);
-			labelMsg.Enabled = enabled1;
-			var enabled2 = (type0 == 1);
-			labelUser.Enabled = enabled2;
-			var enabled3 = (type0 == 1);
-			textBoxUser.Enabled = enabled3;
-			var enabled4 = (type0 == 1);
-			labelPswd.Enabled = enabled4;
-			var enabled5 = (type0 == 1);
-			textBoxPswd.Enabled = enabled5;
-			var enabled6 = (type0 == 2);
-			labelUrl.Enabled = enabled6;
-			var enabled7 = (type0 == 2);
-			textBoxUrl.Enabled = enabled7;
-			GC.KeepAlive(this);
+			labelAddress.Enabled = (type == 1);
+			textBoxAddress.Enabled = (type == 1);
+			labelPort.Enabled = (type == 1);
+			textBoxPort.Enabled = (type == 1);
+			labelMsg.Enabled = (type == 1);
+			labelUser.Enabled = (type == 1);
+			textBoxUser.Enabled = (type == 1);
+			labelPswd.Enabled = (type == 1);
+			textBoxPswd.Enabled = (type == 1);
+			labelUrl.Enabled = (type == 2);
+			textBoxUrl.Enabled = (type == 2);
 		}
 
 		void checkBoxProxy_CheckedChanged(object sender, EventArgs e)
