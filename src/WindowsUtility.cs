@@ -26,8 +26,7 @@ namespace LicenseManagerMain
 			// forward.
 			if (mainWindowHandle.ToPointer() != null)
 			{
-				var mainWindowHandle2 = process.MainWindowHandle;
-				SetForegroundWindow((HWND__*)mainWindowHandle2.ToPointer());
+				SetForegroundWindow((HWND__*)mainWindowHandle.ToPointer());
 			}
 		}
 
